@@ -1,0 +1,47 @@
+using UnityEngine;
+
+public class ADReward : MonoBehaviour
+{
+	void OnClick()
+	{
+		transform.parent.gameObject.SetActiveRecursively(false);
+		
+		if(isGem)
+		{
+			Instance<UICoinGroup>.instance.reward(1, CoinType.GEM);
+		}else
+		{
+			Instance<UICoinGroup>.instance.reward(100, CoinType.COIN);	
+		}
+		
+		GameData.ADGemCount++;
+	}
+	
+	public UISprite spriteCoin;
+	public UISprite spriteGem;
+	
+	public UILabel labelCount;
+	
+	bool isGem;
+	
+	public void changeToCoin()
+	{
+		labelCount.text = "+100";
+		spriteGem.gameObject.SetActiveRecursively(false);
+		spriteCoin.gameObject.SetActiveRecursively(true);
+		
+		isGem = false;
+	}
+	
+	public void changeToGem()
+	{
+		labelCount.text = "+1";
+		spriteGem.gameObject.SetActiveRecursively(true);
+		spriteCoin.gameObject.SetActiveRecursively(false);
+		
+		isGem = true;
+	}
+	
+	public ADButton adButton;
+	
+}
