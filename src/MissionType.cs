@@ -1,0 +1,12 @@
+public enum MissionType
+{
+	WIN,
+	SCORE,
+	DUNK,
+	THREE,
+	PASS,
+	STEAL,
+	BLOCK,
+	GREATSCORE,
+	QUARTERSCORE,
+}

@@ -1,0 +1,4 @@
+public class SceneController
+{
+	public static int nextLevel = Global.sceneMainmenu;
+}
