@@ -327,7 +327,6 @@ namespace UnityEngine
 				return null;
 			}
 			TextAsset asset = new TextAsset();
-			asset.name = path;
 			asset.text = File.ReadAllText(file);
 			return asset;
 		}
