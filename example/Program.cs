@@ -52,7 +52,7 @@ public class Program
 		{
 			Console.WriteLine("reward panel open: " + panel.active + ", showing " + button.adReward.labelCount.text + "; coins " + GameData.CoinCount + ", gems " + GameData.GemCount);
 			button.adReward.gameObject.SendMessage("OnClick");
-			Console.WriteLine("reward panel open: " + panel.active + "; coins " + coins.labelCoin.text + ", gems " + coins.labelGem.text + ", ad gems " + GameData.ADGemCount);
+			Console.WriteLine("reward panel open: " + panel.active + "; coins " + coins.labelCoin.text + ", gems " + coins.labelGem.text + ", ad gems " + GameData.ADGemCount + "; the button offers " + button.labelCount.text);
 		}
 		
 		Console.WriteLine("== viewport camera");

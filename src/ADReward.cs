@@ -15,6 +15,10 @@ public class ADReward : MonoBehaviour
 		}
 		
 		GameData.ADGemCount++;
+		if(GameData.ADGemCount >= 6)
+		{
+			adButton.changeToCoin();
+		}
 	}
 	
 	public UISprite spriteCoin;

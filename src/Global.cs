@@ -190,7 +190,7 @@ public class Global
 		new Color(1f,1f,1f,0.863f),//Clippers-HomeCourt
 		new Color(1f,1f,1f,0.863f),//Bulls-HomeCourt
 		new Color(0.49f,0.529f,0.612f,0.863f),//Pacers
-		new Color(1f,1f,1f,1.863f),
+		new Color(1f,1f,1f,0.863f),
 		
 		new Color(1f,1f,1f,0.863f),//Mavericks-HomeCourt
 		new Color(1f,1f,1f,0.863f),//Celtics-HomeCourt

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 
@@ -108,11 +109,11 @@ public class LoadData
 			
 			numberTextureIndex[i] = int.Parse(mydatabase[i][3]);
 			
-			numberOffsetX[i] = float.Parse(mydatabase[i][1]);
-			numberOffsetY[i] = float.Parse(mydatabase[i][2]);
+			numberOffsetX[i] = float.Parse(mydatabase[i][1], CultureInfo.InvariantCulture);
+			numberOffsetY[i] = float.Parse(mydatabase[i][2], CultureInfo.InvariantCulture);
 			
-			numberMirrorOffsetX[i] = float.Parse(mydatabase[i][4]);
-			numberMirrorOffsetY[i] = float.Parse(mydatabase[i][5]);
+			numberMirrorOffsetX[i] = float.Parse(mydatabase[i][4], CultureInfo.InvariantCulture);
+			numberMirrorOffsetY[i] = float.Parse(mydatabase[i][5], CultureInfo.InvariantCulture);
 		}
 	}
 	
@@ -165,9 +166,9 @@ public class LoadData
 			mydatabase_balance[i]=lines_balance[i+1].Split(new char[]{','});
 			for(int j=0;j<4;j++)
 			{
-				AI_Offense[j][i] = float.Parse(mydatabase_offense[i][j+1]);
-				AI_Control[j][i] = float.Parse(mydatabase_control[i][j+1]);
-				AI_Balance[j][i] = float.Parse(mydatabase_balance[i][j+1]);
+				AI_Offense[j][i] = float.Parse(mydatabase_offense[i][j+1], CultureInfo.InvariantCulture);
+				AI_Control[j][i] = float.Parse(mydatabase_control[i][j+1], CultureInfo.InvariantCulture);
+				AI_Balance[j][i] = float.Parse(mydatabase_balance[i][j+1], CultureInfo.InvariantCulture);
 			}
 			
 		}

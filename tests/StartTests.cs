@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -52,6 +53,27 @@ public class StartTests
 		Assert.Equal(0.78f, LoadData.AI_Balance[3][33]);
 		Assert.Equal(1, LoadData.numberTextureIndex[53]);
 		Assert.Equal(0.3f, LoadData.numberOffsetX[53]);
+		Assert.Equal(-0.3f, LoadData.numberMirrorOffsetX[53]);
+	}
+	
+	[Fact]
+	public void TheTablesReadTheSameWhereTheDecimalSeparatorIsAComma()
+	{
+		Assert.NotNull(Host.platform);
+		CultureInfo culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		try
+		{
+			foreach(string loader in new[] { "loadAIData", "loadNumberLocation" })
+			{
+				typeof(LoadData).GetMethod(loader, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+			}
+		}
+		finally
+		{
+			CultureInfo.CurrentCulture = culture;
+		}
+		Assert.Equal(0.83f, LoadData.AI_Offense[3][33]);
 		Assert.Equal(-0.3f, LoadData.numberMirrorOffsetX[53]);
 	}
 	
