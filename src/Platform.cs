@@ -190,8 +190,7 @@ public class Platform : MonoBehaviour
     {
         if (currentActivity != null)
         {
-            bool flag = currentActivity.Call<bool>("isNetworkAccess");
-            return flag;
+            return currentActivity.Call<bool>("isNetworkAccess");
         }
         else
         {
@@ -203,8 +202,7 @@ public class Platform : MonoBehaviour
     {
         if (currentActivity != null)
         {
-            bool flag = currentActivity.Call<bool>("isNextDayBonus");
-            return flag;
+            return currentActivity.Call<bool>("isNextDayBonus");
         }
         else
         {
@@ -216,8 +214,7 @@ public class Platform : MonoBehaviour
     {
         if (currentActivity != null)
         {
-            bool flag = currentActivity.Call<bool>("isNewMonth");
-            return flag;
+            return currentActivity.Call<bool>("isNewMonth");
         }
         else
         {
@@ -303,8 +300,7 @@ public class Platform : MonoBehaviour
     {
         if (currentActivity != null)
         {
-            int count = currentActivity.Call<int>("getCoinCount");
-            return count;
+            return currentActivity.Call<int>("getCoinCount");
         }
         else
         {
@@ -324,8 +320,7 @@ public class Platform : MonoBehaviour
     {
         if (currentActivity != null)
         {
-            int count = currentActivity.Call<int>("getGemCount");
-            return count;
+            return currentActivity.Call<int>("getGemCount");
         }
         else
         {
@@ -345,8 +340,7 @@ public class Platform : MonoBehaviour
     {
         if (currentActivity != null)
         {
-            int count = currentActivity.Call<int>("getCardCount");
-            return count;
+            return currentActivity.Call<int>("getCardCount");
         }
         else
         {
@@ -358,8 +352,7 @@ public class Platform : MonoBehaviour
     {
         if (currentActivity != null)
         {
-            int count = currentActivity.Call<int>("getPackageCount");
-            return count;
+            return currentActivity.Call<int>("getPackageCount");
         }
         else
         {
@@ -543,8 +536,7 @@ public class Platform : MonoBehaviour
     {
         if (currentActivity != null)
         {
-            bool flag = currentActivity.Call<bool>("IsEnterRealGame");
-            return flag;
+            return currentActivity.Call<bool>("IsEnterRealGame");
         }
         else
         {
@@ -577,8 +569,7 @@ public class Platform : MonoBehaviour
     {
         if (currentActivity != null)
         {
-            bool flag = currentActivity.Call<bool>("IsLowSDK");
-            return flag;
+            return currentActivity.Call<bool>("IsLowSDK");
         }
         else
         {
