@@ -26,10 +26,6 @@ public class Global
 	/// This is in the same world units as the court positions below.
 	/// </summary>
 	public const float ThreePointRadius=7.25f;
-	/// <summary>
-	/// Besides the offense time limit, this value also appears as a plain number in dailyBonus and
-	/// clotheColor_White_ClotheIndex.
-	/// </summary>
 	public const int OffenseTime_Max=15;
 	
 	/// <summary>
@@ -684,14 +680,13 @@ public class Global
 	
 	
 	/// <summary>
-	/// Several entries use OffenseTime_Max as a plain number (15), so changing the offense clock
-	/// also changes these bonus amounts. Each row has seven values, the same count in every row.
+	/// Each row has seven values, the same count in every row.
 	/// </summary>
 	public static int[][] dailyBonus =new int[][]{
 		new int[]{200,5,1, 300,5,10,1,},
-		new int[]{500,10,2, 600,8,OffenseTime_Max,2,},
-		new int[]{800,OffenseTime_Max,3, 900,12,20,3,},
-		new int[]{1000,20,4, 1200,OffenseTime_Max,OffenseTime_Max,4},
+		new int[]{500,10,2, 600,8,15,2,},
+		new int[]{800,15,3, 900,12,20,3,},
+		new int[]{1000,20,4, 1200,15,15,4},
 	};
 	
 	public static int[] timeBonus={50,80,100,120,150};
@@ -714,11 +709,10 @@ public class Global
 	public static int[] clotheColor_Orange_ClotheIndex={2,4};
 	public static int[] clotheColor_Black_ClotheIndex={5,6,7,8,9,11,14,18,20,21,22,23,24};
 	/// <summary>
-	/// OffenseTime_Max is 15 here, so the white group holds indices 1, 3 and 15. Together the four
-	/// *_ClotheIndex arrays cover every index 0..24 of str_clothe_name exactly once. Changing
-	/// OffenseTime_Max moves entry 15 and breaks that coverage.
+	/// Together the four *_ClotheIndex arrays cover every index 0..24 of str_clothe_name exactly
+	/// once.
 	/// </summary>
-	public static int[] clotheColor_White_ClotheIndex={1,3,OffenseTime_Max};
+	public static int[] clotheColor_White_ClotheIndex={1,3,15};
 	
 	public static int[] combineCardRatio={3,3,4,6,10};
 	
